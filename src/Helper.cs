@@ -43,7 +43,7 @@ namespace SelsaRo.U8.Ex.ResourceServer
                 // Help files sit in a Help folder beside the running executable, not under the
                 // registry install path.
                 string curPath = Application.ExecutablePath;
-                int n = curPath.LastIndexOf("\\");
+                int n = curPath.LastIndexOf(Path.DirectorySeparatorChar);
     
                 return curPath.Substring(0, n) + "\\Help\\EX_zh-CN.chm";
             }
@@ -52,7 +52,7 @@ namespace SelsaRo.U8.Ex.ResourceServer
         public static string GetHelpURL(string cSystemID)
         {
             string curPath = Application.ExecutablePath;
-            int n = curPath.LastIndexOf("\\");
+            int n = curPath.LastIndexOf(Path.DirectorySeparatorChar);
      
             // Only the system ID "im" in any letter case selects the IM help file; every other ID
             // gets the EX file. A null ID throws, and the catch in ShowHelp swallows it.

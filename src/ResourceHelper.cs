@@ -54,7 +54,7 @@ namespace SelsaRo.U8.Ex.ResourceServer
             {
                 s = m_resourceManager.GetString(name);
                 
-                if (s == "")
+                if (string.IsNullOrEmpty(s))
                     s = name;
                 else
                 {
@@ -85,7 +85,8 @@ namespace SelsaRo.U8.Ex.ResourceServer
             if (images == null)
             {
                 string path = InstallInformation.GetInstallPath() + "\\CKGL\\icon\\";
-                images = new ImageList();
+                // Filled as a local list, so the cached field is set only once every icon has loaded.
+                ImageList images = new ImageList();
                 // Every icon is scaled to 16x16 whatever its file size.
                 images.ImageSize = new System.Drawing.Size(16, 16);
                 images.Images.Add("print", new Bitmap(path + "print.gif"));
@@ -111,6 +112,7 @@ namespace SelsaRo.U8.Ex.ResourceServer
                 images.Images.Add("uniquery", new Bitmap(path + "search.gif"));
                 images.Images.Add("help", new Bitmap(path + "help.gif"));
                 images.Images.Add("exit", new Bitmap(path + "exit.gif"));
+                ResourceHelper.images = images;
             }
             return images;
         }
