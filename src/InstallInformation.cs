@@ -20,6 +20,7 @@ namespace SelsaRo.U8.Ex.ResourceServer
                 throw new ApplicationException("U8 do not install.");
             }
             object value = regKey.GetValue("");
+            regKey.Close();
             if (value == null)
             {
                 throw new ApplicationException("U8 do not install.");

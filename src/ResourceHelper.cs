@@ -14,12 +14,12 @@ namespace SelsaRo.U8.Ex.ResourceServer
         static ImageList images = null;
 
         /// <summary>
-        /// The strings resource is looked up in the assembly that first triggers this static
-        /// constructor, not necessarily the one that declares this class.
+        /// The strings resource is looked up in this library's own assembly, whichever assembly
+        /// first triggers this static constructor.
         /// </summary>
         static ResourceHelper()
         {
-            m_resourceManager = new ResourceManager("SelsaRo.U8.Ex.ResourceServer.Strings", Assembly.GetCallingAssembly());
+            m_resourceManager = new ResourceManager("SelsaRo.U8.Ex.ResourceServer.Strings", typeof(ResourceHelper).Assembly);
         }
 
         /// <summary>

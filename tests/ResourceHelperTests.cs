@@ -12,7 +12,7 @@ namespace SelsaRo.U8.Ex.ResourceServer.Tests
     public class ResourceHelperTests
     {
         [Fact]
-        public void GetStringReadsTheCallersStringsAndFallsBackToTheKey()
+        public void GetStringReadsTheLibrarysStringsAndFallsBackToTheKey()
         {
             Assert.Equal("Voucher saved.", ResourceHelper.GetString("Saved"));
             Assert.Equal("Missing", ResourceHelper.GetString("Missing"));
