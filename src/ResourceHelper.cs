@@ -1,7 +1,5 @@
 using System;
-using System.Text;
 using System.Resources;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -88,7 +86,7 @@ namespace SelsaRo.U8.Ex.ResourceServer
                 // Filled as a local list, so the cached field is set only once every icon has loaded.
                 ImageList images = new ImageList();
                 // Every icon is scaled to 16x16 whatever its file size.
-                images.ImageSize = new System.Drawing.Size(16, 16);
+                images.ImageSize = new Size(16, 16);
                 images.Images.Add("print", new Bitmap(path + "print.gif"));
                 images.Images.Add("preview", new Bitmap(path + "preview.gif"));
                 images.Images.Add("output", new Bitmap(path + "Output.gif"));
