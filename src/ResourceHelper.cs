@@ -56,12 +56,11 @@ namespace SelsaRo.U8.Ex.ResourceServer
                     s = name;
                 else
                 {
-                    string format,vstr;
+                    string format;
                     for (int i = 1; i <= args.Length; i++)
                     {
                         format = "{%" + i.ToString() + "}";
-                        vstr = args[i-1];
-                        s = s.Replace(format, vstr);
+                        s = s.Replace(format, args[i - 1]);
                     }
                 }
 
