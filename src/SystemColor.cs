@@ -71,9 +71,9 @@ namespace SelsaRo.U8.Ex.ResourceServer
         {
             // Each table style sets its own header colour, which would override the grid-level
             // one, so every style is updated too.
-            foreach (DataGridTableStyle d in grid.TableStyles)
+            foreach (DataGridTableStyle style in grid.TableStyles)
             { 
-                d.HeaderBackColor = SystemColor.GridTitleColor;
+                style.HeaderBackColor = SystemColor.GridTitleColor;
             }
             grid.HeaderBackColor = SystemColor.GridTitleColor;
             grid.BackColor = SystemColor.GridBackColor;
