@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace SelsaRo.U8.Ex.ResourceServer.Example
 {
     /// <summary>
-    /// Calls each job of the library as a module form would, and prints what comes back.
+    /// Calls each part of the library as a module form would, and prints what comes back.
     /// </summary>
     class Program
     {
